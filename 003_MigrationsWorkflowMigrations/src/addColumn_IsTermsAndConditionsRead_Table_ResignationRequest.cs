@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Workflow.Migrations
 {
+    /// <inheritdoc />
     public partial class addColumn_IsTermsAndConditionsRead_Table_ResignationRequest : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)
