@@ -1,0 +1,9 @@
+namespace Models.Workflow
+{
+    public class EmployeeDto
+    {
+        public int EmployeeCode { get; set; }
+        public string Name { get; set; }
+        public string ArabicName { get; set; }
+    }
+}
