@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using AutoMapper;
@@ -36,11 +37,7 @@ namespace BLL.Workflow.AppServices
         /// </summary>
         public WfMasterRequest Add(WfMasterRequestDto model, out List<EmployeeDto> lstMailAddresses, bool isCommit = true)
         {
-            var entity = Map(model, out lstMailAddresses);
-            _unitOfWork.MasterRequestRepo.Add(entity);
-            if (isCommit)
-                _unitOfWork.Commit();
-            return entity;
+            return Save(model, _unitOfWork.MasterRequestRepo.Add, out lstMailAddresses, isCommit);
         }
 
         /// <summary>
@@ -49,14 +46,10 @@ namespace BLL.Workflow.AppServices
         /// </summary>
         public WfMasterRequest Edit(WfMasterRequestDto model, out List<EmployeeDto> lstMailAddresses, bool isCommit = true)
         {
-            var entity = Map(model, out lstMailAddresses);
-            _unitOfWork.MasterRequestRepo.Edit(entity);
-            if (isCommit)
-                _unitOfWork.Commit();
-            return entity;
+            return Save(model, _unitOfWork.MasterRequestRepo.Edit, out lstMailAddresses, isCommit);
         }
 
-        private WfMasterRequest Map(WfMasterRequestDto model, out List<EmployeeDto> lstMailAddresses)
+        private WfMasterRequest Save(WfMasterRequestDto model, Action<WfMasterRequest> stage, out List<EmployeeDto> lstMailAddresses, bool isCommit)
         {
             _unitOfWork.LogData = LogData;
             var entity = _mapper.Map<WfMasterRequest>(model);
@@ -67,8 +60,11 @@ namespace BLL.Workflow.AppServices
                     && p.RequestTypeCode == entity.RequestTypeCode && p.FollowStatusCode != 1 && p.MasterRequestCode != entity.MasterRequestCode))
                 throw new CustomException(ValidationMessageRes.MsgDuplicateRequest);
 
+            stage(entity);
             var employees = _unitOfWork.EmployeeRepo.GetAllQueryable().Where(p => p.EmployeeCode == entity.EmployeeCode).ToList();
             lstMailAddresses = _mapper.Map<List<EmployeeDto>>(employees);
+            if (isCommit)
+                _unitOfWork.Commit();
             return entity;
         }
     }
