@@ -30,7 +30,7 @@ namespace Workflow.Tests
             context.Database.EnsureCreated();
             context.Database.ExecuteSqlRaw(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "BeforeMigrations.sql")));
         }
-    
+
         /// <summary>The rows the request services read: employee 5, request type 3, two statuses and the config parameters.</summary>
         public static void Seed(WorkflowContext context)
         {
