@@ -55,7 +55,7 @@ namespace Workflow.Tests
         }
 
         [Fact]
-        public void EditRequestTracker_ClosesTheFollowUpOnlyWithBothValues()
+        public void EditRequestTracker_ClosesTheFollowUpOnlyOnAMasterRequestWithACode()
         {
             var request = new WfMasterRequest { CreatedBy = 7, RequestTypeCode = 3 };
             _context.WfMasterRequests.Add(request);
@@ -64,6 +64,7 @@ namespace Workflow.Tests
 
             _service.EditRequestTracker(new RequestTrackerUpdateDto { RequestCode = request.MasterRequestCode, ModifiedBy = 9 });
             _service.EditRequestTracker(new RequestTrackerUpdateDto { IsMasterRequest = true, ModifiedBy = 9 });
+            _service.EditRequestTracker(new RequestTrackerUpdateDto { IsMasterRequest = false, RequestCode = request.MasterRequestCode, ModifiedBy = 9 });
             Assert.Equal(((byte)0, (int?)null), (Stored().FollowStatusCode, Stored().ModifiedBy));
 
             _service.EditRequestTracker(new RequestTrackerUpdateDto { IsMasterRequest = true, RequestCode = request.MasterRequestCode, ModifiedBy = 9, ModificationDate = new DateTime(2024, 6, 2), ModificationDateHijri = "1445/11/26" });

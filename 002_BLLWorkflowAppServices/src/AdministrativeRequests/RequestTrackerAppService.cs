@@ -69,7 +69,7 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
                     RequestStatus = isAr ? requestStatus.FirstOrDefault(t => t.RequestStatusId == x.DepartmentApproval)?.RequestStatusName
                                         : requestStatus.FirstOrDefault(t => t.RequestStatusId == x.DepartmentApproval)?.RequestStatusNameEn,
                     FollowStatus = x.FollowStatusCode == 1 ? WorkflowCommonRes.CloseTheFollowUp : WorkflowCommonRes.UnderFollowUpLabel,
-                    RequestDate= FormatDate(x.RequestDate.GetValueOrDefault(), x.RequestDateHijri, isShowHijriDate),
+                    RequestDate= FormatDate(x.RequestDate, x.RequestDateHijri, isShowHijriDate),
                     FollowStatusCode = x.FollowStatusCode,
                     Notes = x.Notes,
                     DepartmentApproval=x.DepartmentApproval,
@@ -100,13 +100,13 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
 
         /// <summary>
         /// Closes the follow-up by setting FollowStatusCode to 1 on the master request. It does
-        /// nothing unless IsMasterRequest and RequestCode both have values.
+        /// nothing unless IsMasterRequest is true and RequestCode has a value.
         /// </summary>
         public void EditRequestTracker(RequestTrackerUpdateDto model)
         {
             // Set before the edit so the commit runs with this service's log context.
             _unitOfWork.LogData = LogData;
-            if (model.IsMasterRequest != null)
+            if (model.IsMasterRequest == true)
             {
                 if (model.RequestCode != null)
                 {
