@@ -48,7 +48,7 @@ namespace DAL.Workflow.Repositories
         /// </summary>
         public IQueryable<RequestTrackerModel> GetRequestTrackerByUser(RequestTrackerSearchModel search)
         {
-            var requests = _context.WfMasterRequests.Where(p => p.CreatedBy == search.SrchUserId).AsNoTracking().AsQueryable();
+            var requests = _context.WfMasterRequests.Where(p => p.CreatedBy == search.SrchUserId).AsNoTracking();
 
             // A quick search with text skips the type and approval filters; only the owner filter
             // applies.
@@ -70,7 +70,7 @@ namespace DAL.Workflow.Repositories
                 RequestDateHijri = p.RequestDateHijri,
                 RequestTypeCode = p.RequestTypeCode,
                 DepartmentApproval = p.DepartmentApproval,
-                FollowStatusCode = (byte)p.FollowStatusCode,
+                FollowStatusCode = p.FollowStatusCode,
                 EmployeeCode = p.EmployeeCode.GetValueOrDefault()
             });
         }

@@ -6,7 +6,7 @@ namespace Migrations.Workflow.Migrations
 {
     [DbContext(typeof(WorkflowContext))]
     [Migration("20220516135602_UpdateBasisColEffect")]
-    public partial class UpdateBasisColEffect : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class UpdateBasisColEffect : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

@@ -56,7 +56,7 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
             {
                 var type = requestTypes.FirstOrDefault(t => t.RequestTypeId == x.RequestTypeCode);
                 // A null EmployeeCode skips the lookup and leaves EmployeeName null.
-                var emp = x.EmployeeCode == null ? null : employees.FirstOrDefault(e => e.EmployeeCode == (int)x.EmployeeCode);
+                var emp = x.EmployeeCode == null ? null : employees.FirstOrDefault(e => e.EmployeeCode == x.EmployeeCode);
 
                 // The status name is looked up by DepartmentApproval. FollowStatusCode 1 shows as
                 // closed, and any other value, null included, shows as under follow-up. In Arabic
