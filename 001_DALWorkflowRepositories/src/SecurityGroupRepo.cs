@@ -43,10 +43,10 @@ namespace DAL.Workflow.Repositories
 
         public List<SecurityGroup> GetAll(int userCode)
         {
-            string mysql = string.Format("Select * from SecurityGroup where {0}=1 OR IsEditable = 1", userCode);
+            string sql = string.Format("Select * from SecurityGroup where {0}=1 OR IsEditable = 1", userCode);
             // Runs through Dapper on the branch connection rather than _context, and builds the
             // whole list before returning.
-            return DapperDataLayer.Query<SecurityGroup>(ConnectionManager.BranchConnectionString, mysql, null).ToList();
+            return DapperDataLayer.Query<SecurityGroup>(ConnectionManager.BranchConnectionString, sql, null).ToList();
         }
 
     }

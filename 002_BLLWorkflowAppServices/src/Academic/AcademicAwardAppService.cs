@@ -47,13 +47,13 @@ namespace BLL.Workflow.AppServices.Academic
         public PagingResult<WfMasterRequestDto> GetRequestsByType(RequestSearchDto search, int awardType)
         {
             var request = _mapper.Map<RequestSearchModel>(search);
-            var queryable = _unitOfWork.AcademicAwardRepo.GetRequestsByType(request, awardType);
+            var result = _unitOfWork.AcademicAwardRepo.GetRequestsByType(request, awardType);
 
             // No requests of the given award type throws the same NotExistException as GetAll.
-            if (queryable.Count <= 0)
+            if (result.Count <= 0)
                 throw new NotExistException(ValidationMessageRes.MsgRequestNotExist);
 
-            return _mapper.Map<PagingResult<WfMasterRequestDto>>(queryable);
+            return _mapper.Map<PagingResult<WfMasterRequestDto>>(result);
         }
 
         public WfMasterRequestDto GetDetails(int id)

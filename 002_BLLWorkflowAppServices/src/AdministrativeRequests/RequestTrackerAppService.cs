@@ -50,9 +50,9 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
             var employees = _unitOfWork.EmployeeRepo.GetAllQueryable().ToList();
 
 
-            var entity = _unitOfWork.RequestTrackerRepo.GetRequestTrackerByUser(data);
+            var requests = _unitOfWork.RequestTrackerRepo.GetRequestTrackerByUser(data);
 
-            return entity.AsEnumerable().Select(x=>
+            return requests.AsEnumerable().Select(x=>
             {
                 var type = requestTypes.FirstOrDefault(t => t.RequestTypeId == x.RequestTypeCode);
                 // A null EmployeeCode skips the lookup and leaves EmployeeName null.
